@@ -81,6 +81,7 @@ public class CN_galmerel_Position_AddPosition : System.Web.UI.Page
         if (PositionID > 0)
         {
             ZoomLa.Model.M_VJobInfo mb = (ZoomLa.Model.M_VJobInfo)vll.GetSelect(PositionID);
+            if (mb.JSclass != buser.GetLogin().UserID) return;
             mb.Jaddtime=System.DateTime.Now;
             mb.Jname = Jname.Text;
             mb.Jnum = DataConverter.CLng(Jnum.Text);

@@ -21,6 +21,7 @@ n=1; while get $n | grep -q 'value=.* name="Jname"'; do n=$((n+1)); done
 check "sign-in redirect" '[ "$(curl -s -o /dev/null -o /dev/null -w "%{redirect_url} " $U/AddPosition.aspx $U/InterViewHouse.aspx?Rid=1)" = "$U/Login.aspx $U/Login.aspx " ]'
 check "add a position" 'submit "" T$n && get $n | grep -q "value=\"T$n\""'
 check "edit a position" 'submit $n E$n && [[ $(get $n) == *修改职位*value=\"E$n\"* ]] && ! get $((n+1)) | grep -q "value=.* name=\"Jname\""'
+check "edit another's position" '! C="curl -s -b UserID=8" submit $n X$n && get $n | grep -q "value=\"E$n\""'
 check "open an interview room" '[ "$($C -o /dev/null -w %{http_code} $U/InterViewHouse.aspx?Rid=1)" = 200 ]'
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]
