@@ -35,7 +35,7 @@ public class CN_galmerel_Position_AddPosition : System.Web.UI.Page
     protected void Page_Load(object sender, EventArgs e)
     {
        buser.CheckIsLogin();
-       LblSiteName.Text = ZoomLa.Components.SiteConfig.SiteInfo.SiteName;
+       LblSiteName.Text = SiteConfig.SiteInfo.SiteName;
        M_UserInfo info = buser.GetLogin();
        if (info.IsNull)
        {
@@ -44,7 +44,7 @@ public class CN_galmerel_Position_AddPosition : System.Web.UI.Page
 
        if (!IsPostBack)
        {
-           int PositionID = ZoomLa.Common.DataConverter.CLng(Request.QueryString["PositionID"]);
+           int PositionID = DataConverter.CLng(Request.QueryString["PositionID"]);
            if (PositionID == 0)
            {
                txtTitle.Text = "添加职位";
@@ -58,7 +58,7 @@ public class CN_galmerel_Position_AddPosition : System.Web.UI.Page
            {
                txtTitle.Text = "修改职位";
                Label1.Text = "修改职位";
-               ZoomLa.Model.M_VJobInfo mb = (ZoomLa.Model.M_VJobInfo)vll.GetSelect(PositionID);
+               M_VJobInfo mb = vll.GetSelect(PositionID);
                Jname.Text = mb.Jname;
                Jnum.Text = mb.Jnum.ToString();
                Jinfo.Text = mb.Jinfo;
@@ -77,12 +77,12 @@ public class CN_galmerel_Position_AddPosition : System.Web.UI.Page
     protected void EBtnSubmit_Click(object sender, EventArgs e)
     {
 
-        int PositionID = ZoomLa.Common.DataConverter.CLng(Request.Form["Postitionidinput"]);
+        int PositionID = DataConverter.CLng(Request.Form["Postitionidinput"]);
         if (PositionID > 0)
         {
-            ZoomLa.Model.M_VJobInfo mb = (ZoomLa.Model.M_VJobInfo)vll.GetSelect(PositionID);
+            M_VJobInfo mb = vll.GetSelect(PositionID);
             if (mb.JSclass != buser.GetLogin().UserID) return;
-            mb.Jaddtime=System.DateTime.Now;
+            mb.Jaddtime = DateTime.Now;
             mb.Jname = Jname.Text;
             mb.Jnum = DataConverter.CLng(Jnum.Text);
             mb.JSclass = buser.GetLogin().UserID;
@@ -94,9 +94,9 @@ public class CN_galmerel_Position_AddPosition : System.Web.UI.Page
         else
         {
 
-            ZoomLa.Model.M_VJobInfo mvj = new ZoomLa.Model.M_VJobInfo();
+            M_VJobInfo mvj = new M_VJobInfo();
             mvj.Jid = 0;
-            mvj.Jaddtime = System.DateTime.Now;
+            mvj.Jaddtime = DateTime.Now;
             mvj.Jname = Jname.Text;
             mvj.Jnum = DataConverter.CLng(Jnum.Text);
             mvj.JSclass = buser.GetLogin().UserID;
