@@ -31,7 +31,6 @@ public class CN_galmerel_Position_AddPosition : System.Web.UI.Page
 
     B_User buser = new B_User();
     B_VJobInfo vll = new B_VJobInfo();
-    M_VJobInfo mvj = new M_VJobInfo();
     protected void Page_Load(object sender, EventArgs e)
     {
        buser.CheckIsLogin();
